@@ -42,6 +42,7 @@ namespace _evriVel
 			// 
 			// bwDownload
 			// 
+			this.bwDownload.WorkerSupportsCancellation = true;
 			this.bwDownload.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwDownload_DoWork);
 			// 
 			// btnCancel

@@ -87,7 +87,7 @@ namespace _evriVel
 					if (fi.Length == 0)
 					{
 						File.Delete(FilepathURL);
-						this.Hide();
+						this.Invoke(new MethodInvoker(this.Hide));
 						Module.ShowMessage("Error could not Download Language Resources");
 						Environment.Exit(-1);
 					}
@@ -113,7 +113,7 @@ namespace _evriVel
 						if (fi.Length == 0)
 						{
 							File.Delete(FilepathURL);
-							this.Hide();
+							this.Invoke(new MethodInvoker(this.Hide));
 							Module.ShowMessage("Error could not Download Language Resources");
 							Environment.Exit(-1);
 						}
@@ -121,7 +121,7 @@ namespace _evriVel
 					}
 					catch (Exception ex)
 					{
-						this.Hide();
+						this.Invoke(new MethodInvoker(this.Hide));
 						Module.ShowMessage("Error could not Download Language Resources : " + ex.Message);
 						Environment.Exit(-1);
 					}
@@ -144,7 +144,7 @@ namespace _evriVel
 						kRK = Key.CreateSubKey(RegKeyName + "\\");
 					}
 
-					string downlangs = Key.GetValue("LanguagesDownloaded", "").ToString();
+					string downlangs = kRK.GetValue("LanguagesDownloaded", "").ToString();
 
 					if (ResetLangDown == true)
 					{
@@ -155,7 +155,7 @@ namespace _evriVel
 
 					RegistryPermission permission = new RegistryPermission
 						   (
-							RegistryPermissionAccess.Read | RegistryPermissionAccess.Write,
+							RegistryPermissionAccess.AllAccess,
 							 @"HKEY_LOCAL_MACHINE\SOFTWARE\belbenex Software\" + RegKeyName
 						   );
 

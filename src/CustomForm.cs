@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace _evriVel
+{
+	public class CustomForm : Form
+	{
+	}
+}

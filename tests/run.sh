@@ -1,0 +1,83 @@
+#!/bin/bash
+# End-to-end tests of the jobs in ../shared/JOBS.md: the built exe under Mono, on the display of xvfb-run.
+cd "$(dirname "$0")/.."
+EXE=$PWD/src/bin/Debug/net48/_evriVel.exe
+T=$(mktemp -d)
+export HOME=$T/home MONO_REGISTRY_PATH=$T/reg
+HKLM="$T/reg/LocalMachine/software/belbenex software"
+python3 tests/server.py 8765 & SERVER=$!
+trap 'kill $SERVER' EXIT
+sleep 1
+FAILS=0
+
+check() { # name, expected, actual
+	if [ "$2" == "$3" ]; then echo "ok   $1"; else echo "FAIL $1: expected [$2], got [$3]"; FAILS=$((FAILS + 1)); fi
+}
+value() { # values.xml folder, value name
+	python3 -c 'import sys, xml.etree.ElementTree as E
+print(next((v.text or "" for v in E.parse(sys.argv[1] + "/values.xml").iter("value") if v.get("name") == sys.argv[2]), "-"))' "$1" "$2" 2>/dev/null || echo -
+}
+proxy() { # the five proxy values under HKLM
+	echo $(for v in ProxyAutodetect ProxyHost ProxyPort ProxyUser ProxyPassword; do value "$HKLM" $v; done)
+}
+press() { # click the first window with this title
+	xdotool mousemove --window "$(timeout 30 xdotool search --sync --name "^$1\$" | head -1)" 5 5 click 1
+}
+fill_proxy() { # choose a manual proxy in the open proxy dialog, fill it and press OK
+	W=$(timeout 30 xdotool search --sync --name '^Proxy Settings$' | head -1)
+	sleep 1
+	for step in "20 42" "150 70 proxy.local" "150 96 8080" "150 122 bob" "150 148 secret"; do
+		set -- $step
+		xdotool mousemove --window $W $1 $2 click 1 sleep 0.3 key End BackSpace BackSpace sleep 0.3 ${3:+type $3}; sleep 0.3
+	done
+	xdotool key Return
+}
+run() { # args...; prints the exit code
+	timeout 60 mono "$EXE" "$@" >/dev/null 2>&1; echo $?
+}
+
+# Job 3: -regkey
+run -regkey '"My Key"' "'Val Name'" '"a value"' >/dev/null
+check "-regkey writes HKCU value without quotes" "a value" "$(value "$HOME/.mono/registry/CurrentUser/software/belbenex software/my key" 'Val Name')"
+
+# Job 4: -setproxy
+timeout 60 mono "$EXE" -setproxy & P=$!
+press '&Cancel'; wait $P
+check "-setproxy Cancel saves nothing" "0 - - - - -" "$? $(proxy)"
+timeout 60 mono "$EXE" -setproxy & P=$!
+fill_proxy; wait $P
+check "-setproxy OK saves the five values" "0 False proxy.local 8080 bob secret" "$? $(proxy)"
+rm -r "$HKLM"
+
+# Job 5: -setpermissions
+check "-setpermissions on a missing folder fails" 255 "$(run -setpermissions "\"$T/missing\"")"
+
+# Job 1: download
+OUT=$T/new/folder/lang.bin
+check "download with one argument fails" 255 "$(run http://127.0.0.1:8765/ok)"
+run http://127.0.0.1:8765/ok "$OUT" App fr 1.0 false >/dev/null
+run http://127.0.0.1:8765/ok "$OUT" App de 1.1 false >/dev/null
+check "two downloads save the file and append languages" "$(curl -s http://127.0.0.1:8765/ok) fr|de| 1.1" \
+	"$(cat "$OUT") $(value "$HKLM/app" LanguagesDownloaded) $(value "$HKLM/app" LastVersion)"
+run http://127.0.0.1:8765/ok "$OUT" App it 1.2 true >/dev/null
+check "reset starts the language list afresh" "it| 1.2" "$(value "$HKLM/app" LanguagesDownloaded) $(value "$HKLM/app" LastVersion)"
+for url in empty fail; do
+	timeout 60 mono "$EXE" http://127.0.0.1:8765/$url "$T/$url/lang.bin" & P=$!
+	press OK; wait $P
+	check "download of $url exits -1 and leaves no file" "255 no file" "$? $(ls "$T/$url/lang.bin" 2>/dev/null || echo no file)"
+done
+
+# Job 2: progress window buttons
+timeout 60 mono "$EXE" http://127.0.0.1:8765/slow "$T/slow/lang.bin" & P=$!
+press 'Set &Proxy'; fill_proxy; sleep 2
+BOX=$(xdotool search --name '^Error$' >/dev/null && echo error box || echo no error); wait $P
+check "Set Proxy saves the values and the download ends" "0 False proxy.local 8080 bob secret no error" "$? $(proxy) $BOX"
+timeout 60 mono "$EXE" http://127.0.0.1:8765/slow "$T/slow/lang.bin" & P=$!
+press '&Cancel'; wait $P
+check "Cancel ends with -1" 255 $?
+timeout 60 mono "$EXE" http://127.0.0.1:8765/slow "$T/slow/lang.bin" & P=$!
+W=$(timeout 30 xdotool search --sync --name '^Set &Proxy$' | head -1)
+xdotool windowfocus $W key Escape; wait $P
+check "Escape ends with -1" 255 $?
+
+[ $FAILS == 0 ]
