@@ -32,6 +32,9 @@ fill_proxy() { # choose a manual proxy in the open proxy dialog, fill it and pre
 	done
 	xdotool key Return
 }
+start() { # args...; starts the exe in the background as $P
+	timeout 60 mono "$EXE" "$@" & P=$!
+}
 run() { # args...; prints the exit code
 	timeout 60 mono "$EXE" "$@" >/dev/null 2>&1; echo $?
 }
@@ -41,10 +44,10 @@ run -regkey '"My Key"' "'Val Name'" '"a value"' >/dev/null
 check "-regkey writes HKCU value without quotes" "a value" "$(value "$HOME/.mono/registry/CurrentUser/software/belbenex software/my key" 'Val Name')"
 
 # Job 4: -setproxy
-timeout 60 mono "$EXE" -setproxy & P=$!
+start -setproxy
 press '&Cancel'; wait $P
 check "-setproxy Cancel saves nothing" "0 - - - - -" "$? $(proxy)"
-timeout 60 mono "$EXE" -setproxy & P=$!
+start -setproxy
 fill_proxy; wait $P
 check "-setproxy OK saves the five values" "0 False proxy.local 8080 bob secret" "$? $(proxy)"
 rm -r "$HKLM"
@@ -62,20 +65,20 @@ check "two downloads save the file and append languages" "$(curl -s http://127.0
 run http://127.0.0.1:8765/ok "$OUT" App it 1.2 true >/dev/null
 check "reset starts the language list afresh" "it| 1.2" "$(value "$HKLM/app" LanguagesDownloaded) $(value "$HKLM/app" LastVersion)"
 for url in empty fail; do
-	timeout 60 mono "$EXE" http://127.0.0.1:8765/$url "$T/$url/lang.bin" & P=$!
+	start http://127.0.0.1:8765/$url "$T/$url/lang.bin"
 	press OK; wait $P
 	check "download of $url exits -1 and leaves no file" "255 no file" "$? $(ls "$T/$url/lang.bin" 2>/dev/null || echo no file)"
 done
 
 # Job 2: progress window buttons
-timeout 60 mono "$EXE" http://127.0.0.1:8765/slow "$T/slow/lang.bin" & P=$!
+start http://127.0.0.1:8765/slow "$T/slow/lang.bin"
 press 'Set &Proxy'; fill_proxy; sleep 2
 BOX=$(xdotool search --name '^Error$' >/dev/null && echo error box || echo no error); wait $P
 check "Set Proxy saves the values and the download ends" "0 False proxy.local 8080 bob secret no error" "$? $(proxy) $BOX"
-timeout 60 mono "$EXE" http://127.0.0.1:8765/slow "$T/slow/lang.bin" & P=$!
+start http://127.0.0.1:8765/slow "$T/slow/lang.bin"
 press '&Cancel'; wait $P
 check "Cancel ends with -1" 255 $?
-timeout 60 mono "$EXE" http://127.0.0.1:8765/slow "$T/slow/lang.bin" & P=$!
+start http://127.0.0.1:8765/slow "$T/slow/lang.bin"
 W=$(timeout 30 xdotool search --sync --name '^Set &Proxy$' | head -1)
 xdotool windowfocus $W key Escape; wait $P
 check "Escape ends with -1" 255 $?
