@@ -85,7 +85,7 @@ namespace _evriVel
             RegistryValue = Key.GetValue("ProxyPort");
             if (RegistryValue != null)
             {
-              ProxyPort = Int32.Parse(RegistryValue.ToString());
+              Int32.TryParse(RegistryValue.ToString(), out ProxyPort);
             }
             RegistryValue = Key.GetValue("ProxyUser");
             if (RegistryValue != null)

@@ -44,7 +44,7 @@ namespace _evriVel
 							autodetect = Boolean.Parse(oval.ToString());
 						oval = key.GetValue("ProxyPort");
 						if (oval != null)
-							port = Int32.Parse(oval.ToString());
+							Int32.TryParse(oval.ToString(), out port);
 						oval = key.GetValue("ProxyUser");
 						if (oval != null)
 							user = oval.ToString();
@@ -77,12 +77,16 @@ namespace _evriVel
 						wc.Proxy.Credentials = CredentialCache.DefaultCredentials;
 					}
 					else
-						wc.Credentials = new NetworkCredential(user, password);
+						wc.Proxy.Credentials = new NetworkCredential(user, password);
 					wc.DownloadFileAsync(new Uri(DownloadURL), FilepathURL);
 					while (wc.IsBusy)
 					{
 						Application.DoEvents();
+						if (bwDownload.CancellationPending)
+							wc.CancelAsync();
 					}
+					if (bwDownload.CancellationPending)
+						return;
 					FileInfo fi = new FileInfo(FilepathURL);
 					if (fi.Length == 0)
 					{
@@ -108,7 +112,11 @@ namespace _evriVel
 						while (wc.IsBusy)
 						{
 							Application.DoEvents();
+							if (bwDownload.CancellationPending)
+								wc.CancelAsync();
 						}
+						if (bwDownload.CancellationPending)
+							return;
 						FileInfo fi = new FileInfo(FilepathURL);
 						if (fi.Length == 0)
 						{
@@ -225,6 +233,11 @@ namespace _evriVel
 					Key.SetValue("ProxyPort", frm.txtPort.Text);
 					Key.SetValue("ProxyUser", frm.txtUsername.Text);
 					Key.SetValue("ProxyPassword", frm.txtPassword.Text);
+					autodetect = frm.rdAutoDetect.Checked;
+					host = frm.txtIP.Text;
+					Int32.TryParse(frm.txtPort.Text, out port);
+					user = frm.txtUsername.Text;
+					password = frm.txtPassword.Text;
 					bwDownload.CancelAsync();
 					while (bwDownload.IsBusy)
 					{

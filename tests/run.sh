@@ -5,7 +5,7 @@ EXE=$PWD/src/bin/Debug/net48/_evriVel.exe
 T=$(mktemp -d)
 export HOME=$T/home MONO_REGISTRY_PATH=$T/reg
 HKLM="$T/reg/LocalMachine/software/belbenex software"
-python3 tests/server.py 8765 & SERVER=$!
+python3 tests/server.py 8765 > $T/proxied 2>/dev/null & SERVER=$!
 trap 'kill $SERVER' EXIT
 sleep 1
 FAILS=0
@@ -23,12 +23,12 @@ proxy() { # the five proxy values under HKLM
 press() { # click the first window with this title
 	xdotool mousemove --window "$(timeout 30 xdotool search --sync --name "^$1\$" | head -1)" 5 5 click 1
 }
-fill_proxy() { # choose a manual proxy in the open proxy dialog, fill it and press OK
+fill_proxy() { # user; choose the test server as proxy in the open proxy dialog, fill it and press OK
 	W=$(timeout 30 xdotool search --sync --name '^Proxy Settings$' | head -1)
 	sleep 1
-	for step in "20 42" "150 70 proxy.local" "150 96 8080" "150 122 bob" "150 148 secret"; do
+	for step in "20 42" "150 70 127.0.0.1" "150 96 8765" "150 122 $1" "150 148 secret"; do
 		set -- $step
-		xdotool mousemove --window $W $1 $2 click 1 sleep 0.3 key End BackSpace BackSpace sleep 0.3 ${3:+type $3}; sleep 0.3
+		xdotool mousemove --window $W $1 $2 click 1 sleep 0.3 key End sleep 0.3 key --repeat 16 BackSpace sleep 0.3 ${3:+type $3}; sleep 0.3
 	done
 	xdotool key Return
 }
@@ -48,15 +48,16 @@ start -setproxy
 press '&Cancel'; wait $P
 check "-setproxy Cancel saves nothing" "0 - - - - -" "$? $(proxy)"
 start -setproxy
-fill_proxy; wait $P
-check "-setproxy OK saves the five values" "0 False proxy.local 8080 bob secret" "$? $(proxy)"
-rm -r "$HKLM"
+fill_proxy ann; wait $P
+check "-setproxy OK saves the five values" "0 False 127.0.0.1 8765 ann secret" "$? $(proxy)"
 
 # Job 5: -setpermissions
 check "-setpermissions on a missing folder fails" 255 "$(run -setpermissions "\"$T/missing\"")"
 
 # Job 1: download
 OUT=$T/new/folder/lang.bin
+run http://lang.test/ok "$OUT" >/dev/null
+check "download goes through the proxy with its user" "proxied ann http://lang.test/ok $(curl -s http://127.0.0.1:8765/ok)" "$(tail -1 $T/proxied) $(cat "$OUT")"
 check "download with one argument fails" 255 "$(run http://127.0.0.1:8765/ok)"
 run http://127.0.0.1:8765/ok "$OUT" App fr 1.0 false >/dev/null
 run http://127.0.0.1:8765/ok "$OUT" App de 1.1 false >/dev/null
@@ -71,10 +72,11 @@ for url in empty fail; do
 done
 
 # Job 2: progress window buttons
-start http://127.0.0.1:8765/slow "$T/slow/lang.bin"
-press 'Set &Proxy'; fill_proxy; sleep 2
+start http://lang.test/slow "$T/slow/lang.bin"
+press 'Set &Proxy'; fill_proxy bob; sleep 2
 BOX=$(xdotool search --name '^Error$' >/dev/null && echo error box || echo no error); wait $P
-check "Set Proxy saves the values and the download ends" "0 False proxy.local 8080 bob secret no error" "$? $(proxy) $BOX"
+check "Set Proxy saves the values and restarts the download with them" \
+	"0 False 127.0.0.1 8765 bob secret no error proxied bob http://lang.test/slow" "$? $(proxy) $BOX $(tail -1 $T/proxied)"
 start http://127.0.0.1:8765/slow "$T/slow/lang.bin"
 press '&Cancel'; wait $P
 check "Cancel ends with -1" 255 $?

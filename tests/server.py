@@ -1,7 +1,14 @@
 # HTTP server for the tests: /empty serves an empty body, /fail a 404, /slow its bytes over about 12 seconds.
-import http.server, time, sys
+# It is also a proxy that asks for a user (Basic) and prints each request that it takes, with the user.
+import http.server, time, sys, base64
 class H(http.server.BaseHTTPRequestHandler):
     def do_GET(self):
+        if self.path.startswith("http://"):
+            if not self.headers["Proxy-Authorization"]:
+                self.send_response(407); self.send_header("Proxy-Authenticate", 'Basic realm="proxy"')
+                self.send_header("Content-Length", "0"); self.end_headers(); return
+            user = base64.b64decode(self.headers["Proxy-Authorization"][6:]).decode().split(":")[0]
+            print("proxied", user, self.path, flush=True)
         body = b"" if "empty" in self.path else b"language-data\n" * 8
         self.send_response(200 if "fail" not in self.path else 404)
         self.send_header("Content-Length", str(len(body))); self.end_headers()
