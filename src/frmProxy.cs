@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace _evriVel
 {
 	public partial class frmProxy : CustomForm
