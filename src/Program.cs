@@ -42,10 +42,10 @@ namespace _evriVel
               return;
             }
 
-            if (args.Length < 2) Environment.Exit(-1);//2 parameters is necesery 
+            if (args.Length < 2) Environment.Exit(-1);//2 parameters are necessary 
             frmProgress.DownloadURL = args[0];
             frmProgress.FilepathURL = args[1];
-            //if asked to wright in registry
+            //if asked to write in registry
             if (args.Length >= 6)
             {
               frmProgress.RegKeyName = args[2];

@@ -14,17 +14,17 @@ namespace _evriVel
         dir = dir.Replace("\"", "");
 
         //get directory access control
-        DirectoryInfo direcotryInfo = new DirectoryInfo(dir);
-        DirectorySecurity directorySecurity = direcotryInfo.GetAccessControl();
+        DirectoryInfo directoryInfo = new DirectoryInfo(dir);
+        DirectorySecurity directorySecurity = directoryInfo.GetAccessControl();
         //Everyone user
         SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
         
-        //modifi access control
+        //modify access control
         Boolean modified;
         directorySecurity.ModifyAccessRule(AccessControlModification.Set, new FileSystemAccessRule(everyone, FileSystemRights.FullControl, AccessControlType.Allow), out modified);
 
         //Apply access control
-        direcotryInfo.SetAccessControl(directorySecurity);
+        directoryInfo.SetAccessControl(directorySecurity);
         
         return true;
       }
