@@ -44,7 +44,7 @@ namespace _evriVel
 
             if (args.Length < 2) Environment.Exit(-1);//2 parameters are necessary 
             frmProgress.DownloadURL = args[0];
-            frmProgress.FilepathURL = args[1];
+            frmProgress.FilePath = args[1];
             //if asked to write in registry
             if (args.Length >= 6)
             {

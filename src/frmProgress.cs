@@ -13,7 +13,7 @@ namespace _evriVel
 		public static frmProgress Instance = null;
 
 		public static string DownloadURL = "";
-		public static string FilepathURL = "";
+		public static string FilePath = "";
 		public static string RegKeyName = "";
 		public static string Language = "";
 		public static string LastVersion = "";
@@ -59,9 +59,9 @@ namespace _evriVel
 
 		private void bwDownload_DoWork(object sender, DoWorkEventArgs e)
 		{
-			if (!Directory.Exists(Path.GetDirectoryName(FilepathURL)))
+			if (!Directory.Exists(Path.GetDirectoryName(FilePath)))
 			{
-				Directory.CreateDirectory(Path.GetDirectoryName(FilepathURL));
+				Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
 			}
 			using (WebClient wc = new WebClient())
 			{
@@ -78,7 +78,7 @@ namespace _evriVel
 					}
 					else
 						wc.Proxy.Credentials = new NetworkCredential(user, password);
-					wc.DownloadFileAsync(new Uri(DownloadURL), FilepathURL);
+					wc.DownloadFileAsync(new Uri(DownloadURL), FilePath);
 					while (wc.IsBusy)
 					{
 						Application.DoEvents();
@@ -87,10 +87,10 @@ namespace _evriVel
 					}
 					if (bwDownload.CancellationPending)
 						return;
-					FileInfo fi = new FileInfo(FilepathURL);
+					FileInfo fi = new FileInfo(FilePath);
 					if (fi.Length == 0)
 					{
-						File.Delete(FilepathURL);
+						File.Delete(FilePath);
 						this.Invoke(new MethodInvoker(this.Hide));
 						Module.ShowMessage("Error could not Download Language Resources");
 						Environment.Exit(-1);
@@ -108,7 +108,7 @@ namespace _evriVel
 
 						wc.UseDefaultCredentials = true;
 						wc.Proxy.Credentials = CredentialCache.DefaultCredentials;
-						wc.DownloadFileAsync(new Uri(DownloadURL), FilepathURL);
+						wc.DownloadFileAsync(new Uri(DownloadURL), FilePath);
 						while (wc.IsBusy)
 						{
 							Application.DoEvents();
@@ -117,10 +117,10 @@ namespace _evriVel
 						}
 						if (bwDownload.CancellationPending)
 							return;
-						FileInfo fi = new FileInfo(FilepathURL);
+						FileInfo fi = new FileInfo(FilePath);
 						if (fi.Length == 0)
 						{
-							File.Delete(FilepathURL);
+							File.Delete(FilePath);
 							this.Invoke(new MethodInvoker(this.Hide));
 							Module.ShowMessage("Error could not Download Language Resources");
 							Environment.Exit(-1);
@@ -138,7 +138,7 @@ namespace _evriVel
 			if (RegKeyName != string.Empty)
 			{
 				RegistryKey Key = null;
-				RegistryKey kRK = null;
+				RegistryKey SubKey = null;
 				try
 				{
 					Key = Registry.LocalMachine.OpenSubKey("Software\\belbenex Software\\", true);
@@ -146,13 +146,13 @@ namespace _evriVel
 					{
 						Key = Registry.LocalMachine.CreateSubKey("Software\\belbenex Software\\");
 					}
-					kRK = Key.OpenSubKey(RegKeyName, true);
-					if (kRK == null)
+					SubKey = Key.OpenSubKey(RegKeyName, true);
+					if (SubKey == null)
 					{
-						kRK = Key.CreateSubKey(RegKeyName + "\\");
+						SubKey = Key.CreateSubKey(RegKeyName + "\\");
 					}
 
-					string downlangs = kRK.GetValue("LanguagesDownloaded", "").ToString();
+					string downlangs = SubKey.GetValue("LanguagesDownloaded", "").ToString();
 
 					if (ResetLangDown == true)
 					{
@@ -167,10 +167,10 @@ namespace _evriVel
 							 @"HKEY_LOCAL_MACHINE\SOFTWARE\belbenex Software\" + RegKeyName
 						   );
 
-					kRK.SetValue("LanguagesDownloaded", downlangs, RegistryValueKind.String);
-					kRK.Flush();
-					kRK.SetValue("LastVersion", LastVersion, RegistryValueKind.String);
-					kRK.Flush();
+					SubKey.SetValue("LanguagesDownloaded", downlangs, RegistryValueKind.String);
+					SubKey.Flush();
+					SubKey.SetValue("LastVersion", LastVersion, RegistryValueKind.String);
+					SubKey.Flush();
 
 				}
 				catch (Exception ex)
@@ -184,10 +184,10 @@ namespace _evriVel
 						Key.Flush();
 						Key.Close();
 					}
-					if (kRK != null)
+					if (SubKey != null)
 					{
-						kRK.Flush();
-						kRK.Close();
+						SubKey.Flush();
+						SubKey.Close();
 					}
 				}
 			}
