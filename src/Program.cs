@@ -109,11 +109,9 @@ namespace _evriVel
       {
         //save to registry
         RegistryKey key = null;
-        RegistryKey Config = null;
         try
         {
           key = Registry.LocalMachine;
-          Config = Registry.LocalMachine;
           key = key.OpenSubKey(@"Software\belbenex Software", true);
           if (key == null)
           {
@@ -121,7 +119,7 @@ namespace _evriVel
           }
           key.SetValue("ProxyAutodetect", frm.rdAutoDetect.Checked.ToString());
           key.SetValue("ProxyHost", frm.txtIP.Text);
-          key.SetValue("ProxyPort", frm.txtPort.Text.ToString());
+          key.SetValue("ProxyPort", frm.txtPort.Text);
           key.SetValue("ProxyUser", frm.txtUsername.Text);
           key.SetValue("ProxyPassword", frm.txtPassword.Text);
           Environment.Exit(0);
@@ -136,10 +134,6 @@ namespace _evriVel
           if (key != null)
           {
             key.Close();
-          }
-          if (Config != null)
-          {
-            Config.Close();
           }
         }
       }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.IO;
 using System.Net;
-using System.Security.Permissions;
 
 namespace _evriVel
 {
@@ -161,12 +160,6 @@ namespace _evriVel
 
 					downlangs = downlangs + Language + "|";
 
-					RegistryPermission permission = new RegistryPermission
-						   (
-							RegistryPermissionAccess.AllAccess,
-							 @"HKEY_LOCAL_MACHINE\SOFTWARE\belbenex Software\" + RegKeyName
-						   );
-
 					SubKey.SetValue("LanguagesDownloaded", downlangs, RegistryValueKind.String);
 					SubKey.Flush();
 					SubKey.SetValue("LastVersion", LastVersion, RegistryValueKind.String);
@@ -218,11 +211,9 @@ namespace _evriVel
 			if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				RegistryKey Key = null;
-				RegistryKey SubKey = null;
 				try
 				{
 					Key = Registry.LocalMachine;
-					SubKey = Registry.LocalMachine;
 					Key = Key.OpenSubKey("Software\\belbenex Software", true);
 					if (Key == null)
 					{
@@ -254,10 +245,6 @@ namespace _evriVel
 					if (Key != null)
 					{
 						Key.Close();
-					}
-					if (SubKey != null)
-					{
-						SubKey.Close();
 					}
 				}
 			}
