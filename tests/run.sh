@@ -1,5 +1,5 @@
 #!/bin/bash
-# End-to-end tests of the jobs in ../shared/JOBS.md: the built exe under Mono, on the display of xvfb-run.
+# End-to-end tests of the starts in README.md: the built exe under Mono, on the display of xvfb-run.
 cd "$(dirname "$0")/.."
 EXE=$PWD/src/bin/Debug/net48/_evriVel.exe
 T=$(mktemp -d)
@@ -39,11 +39,11 @@ run() { # args...; prints the exit code
 	timeout 60 mono "$EXE" "$@" >/dev/null 2>&1; echo $?
 }
 
-# Job 3: -regkey
+# -regkey
 run -regkey '"My Key"' "'Val Name'" '"a value"' >/dev/null
 check "-regkey writes HKCU value without quotes" "a value" "$(value "$HOME/.mono/registry/CurrentUser/software/belbenex software/my key" 'Val Name')"
 
-# Job 4: -setproxy
+# -setproxy
 start -setproxy
 press '&Cancel'; wait $P
 check "-setproxy Cancel saves nothing" "0 - - - - -" "$? $(proxy)"
@@ -51,10 +51,10 @@ start -setproxy
 fill_proxy ann; wait $P
 check "-setproxy OK saves the five values" "0 False 127.0.0.1 8765 ann secret" "$? $(proxy)"
 
-# Job 5: -setpermissions
+# -setpermissions
 check "-setpermissions on a missing folder fails" 255 "$(run -setpermissions "\"$T/missing\"")"
 
-# Job 1: download
+# download
 OUT=$T/new/folder/lang.bin
 run http://lang.test/ok "$OUT" >/dev/null
 check "download goes through the proxy with its user" "proxied ann http://lang.test/ok $(curl -s http://127.0.0.1:8765/ok)" "$(tail -1 $T/proxied) $(cat "$OUT")"
@@ -71,7 +71,7 @@ for url in empty fail; do
 	check "download of $url exits -1 and leaves no file" "255 no file" "$? $(ls "$T/$url/lang.bin" 2>/dev/null || echo no file)"
 done
 
-# Job 2: progress window buttons
+# progress window buttons
 start http://lang.test/slow "$T/slow/lang.bin"
 press 'Set &Proxy'; fill_proxy bob; sleep 2
 BOX=$(xdotool search --name '^Error$' >/dev/null && echo error box || echo no error); wait $P
