@@ -82,7 +82,8 @@ press '&Cancel'; wait $P
 check "Cancel ends with -1" 255 $?
 start http://127.0.0.1:8765/slow "$T/slow/lang.bin"
 W=$(timeout 30 xdotool search --sync --name '^Set &Proxy$' | head -1)
-xdotool windowfocus $W key Escape; wait $P
+# a key sent before the window takes the focus is lost, so press it again until the exe ends
+while kill -0 $P 2>/dev/null; do xdotool windowfocus $W key Escape 2>/dev/null; sleep 1; done; wait $P
 check "Escape ends with -1" 255 $?
 
 [ $FAILS == 0 ]
